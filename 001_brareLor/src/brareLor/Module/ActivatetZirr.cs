@@ -306,7 +306,7 @@ namespace brareLor.Module
             if (isLicenseKeyValid)
             {
                 BasicHttpBinding binding = new BasicHttpBinding();
-                EndpointAddress endPoint = new EndpointAddress("https://www.licensing.example/brareLorService/brareLorService.svc");
+                EndpointAddress endPoint = new EndpointAddress(brareLorValue.Default.LicenceServiceAddress);
                 ItZirrServiceClient c = new ItZirrServiceClient(binding, endPoint);
                 binding.Security.Mode = BasicHttpSecurityMode.Transport;
                 try
