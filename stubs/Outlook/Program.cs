@@ -10,10 +10,14 @@ namespace OutlookStandIn
 {
     internal static class Program
     {
+        /// <param name="args">Optional: the licence service address (default: the licence server
+        /// stand-in on this machine).</param>
         [STAThread]
-        private static void Main()
+        private static void Main(string[] args)
         {
             System.Windows.Forms.Application.EnableVisualStyles();
+            brareLor.brareLorValue.Default.LicenceServiceAddress =
+                args.Length > 0 ? args[0] : "https://127.0.0.1:8443/brareLorService/brareLorService.svc";
             OutlookApplication outlook = Mailbox.CreateSample();
             var module = new brareLor.AddinModule();
             module.HostApplication = outlook;
