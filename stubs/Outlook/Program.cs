@@ -21,7 +21,6 @@ namespace OutlookStandIn
             OutlookApplication outlook = Mailbox.CreateSample();
             var module = new brareLor.AddinModule();
             module.HostApplication = outlook;
-            module.RaiseStartupComplete();
             using (var window = new HostWindow(outlook, module))
             {
                 System.Windows.Forms.Application.Run(window);
@@ -66,6 +65,8 @@ namespace OutlookStandIn
             Controls.Add(m_folders);
             Controls.Add(m_commands);
             ShowItems();
+            // As in Outlook, the add-in starts once the explorer window is up.
+            Shown += (sender, e) => { module.RaiseStartupComplete(); ShowItems(); };
         }
 
         /// <summary>A new mail to the user arrives in the Inbox, so that the Inbox's ItemAdd fires.</summary>
@@ -75,11 +76,14 @@ namespace OutlookStandIn
             m_outlook.Session.Deliver(mail.AddRecipient(Mailbox.UserAddress, Microsoft.Office.Interop.Outlook.OlMailRecipientType.olTo));
         }
 
-        /// <summary>Lists the current folder's items and takes over each command's enabled state.</summary>
+        /// <summary>Lists the current folder's items and takes over each command's caption and enabled state.</summary>
         private void ShowItems()
         {
             foreach (Button button in m_commands.Controls.OfType<Button>().Where(b => b.Tag is ADXCommandButton))
+            {
+                button.Text = ((ADXCommandButton)button.Tag).Caption;
                 button.Enabled = ((ADXCommandButton)button.Tag).Enabled;
+            }
             m_items.Items.Clear();
             foreach (OutlookItem item in ((OutlookFolder)m_explorer.CurrentFolder).Items)
             {
