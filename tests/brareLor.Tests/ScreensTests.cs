@@ -151,7 +151,7 @@ namespace brareLor.Tests
                 .Select(m => m.Groups[1].Value).Distinct().ToList();
 
             Assert.Contains("CategoryColorForm_SaveSuccess", keys);
-            Assert.Empty(keys.Where(k => string.IsNullOrEmpty(S(k)) || brareLor.Utility.Resources.ResourceManager.GetString(k) != S(k)));
+            Assert.Equal(new string[0], keys.Where(k => string.IsNullOrEmpty(S(k)) || brareLor.Utility.Resources.ResourceManager.GetString(k) != S(k)).ToArray());
         }
 
         [Fact]
