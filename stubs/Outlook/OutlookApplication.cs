@@ -333,14 +333,7 @@ namespace OutlookStandIn
 
         public int ApplyCount { get; private set; }
 
-        /// <summary>The rule names as last saved.</summary>
-        public string[] SavedRules { get; private set; } = new string[0];
-
-        public void Save()
-        {
-            SaveCount++;
-            SavedRules = m_rules.Select(r => r.Name).ToArray();
-        }
+        public void Save() => SaveCount++;
 
         public void Apply() => ApplyCount++;
     }

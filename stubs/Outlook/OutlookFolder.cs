@@ -166,14 +166,13 @@ namespace OutlookStandIn
             return new OutlookItems(m_items.Where(i => ((OutlookItem)i).HasAttachments));
         }
 
-        /// <summary>Sorts by [ReceivedTime] or [Subject]; Descending true puts the newest first.</summary>
+        /// <summary>Sorts by [ReceivedTime], the one property the add-in sorts by; Descending true puts the newest first.</summary>
         public void Sort(string Property, object Descending)
         {
             Func<object, IComparable> key;
             switch ((Property ?? string.Empty).Trim().ToLowerInvariant())
             {
                 case "[receivedtime]": key = i => ((OutlookItem)i).ReceivedTime; break;
-                case "[subject]": key = i => ((OutlookItem)i).Subject ?? string.Empty; break;
                 default: throw new COMException("The property \"" + Property + "\" in the sort is unknown.", unchecked((int)0x80020009));
             }
             bool descending = Descending != null && !(Descending is Missing) && Convert.ToBoolean(Descending);
