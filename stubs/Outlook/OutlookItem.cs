@@ -28,8 +28,21 @@ namespace OutlookStandIn
 
         public string Subject { get; set; }
 
-        /// <summary>Comma-separated category names, as Outlook keeps them.</summary>
-        public string Categories { get; set; }
+        private string categories;
+
+        /// <summary>
+        /// The category names as Outlook keeps them, a list: names trimmed, empty ones dropped,
+        /// joined with ", "; null when no name is left.
+        /// </summary>
+        public string Categories
+        {
+            get { return categories; }
+            set
+            {
+                string[] names = (value ?? string.Empty).Split(',').Select(n => n.Trim()).Where(n => n.Length > 0).ToArray();
+                categories = names.Length == 0 ? null : string.Join(", ", names);
+            }
+        }
 
         /// <summary>The folder the item is in (null until it is added to one).</summary>
         public object Parent { get; internal set; }

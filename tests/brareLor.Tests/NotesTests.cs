@@ -22,9 +22,6 @@ namespace brareLor.Tests
 
         private bool Stored(string id) => m_data.GetNotesDescription(id, "tbl_Notes").Rows.Count > 0;
 
-        private static string[] Categories(OutlookItem item) =>
-            (item.SavedCategories ?? "").Split(',').Select(c => c.Trim()).Where(c => c != "").ToArray();
-
         private OutlookMailItem Mail(string subject, string categories = null)
         {
             OutlookMailItem mail = Mailbox.ReceivedMail(subject, "a@example.com", DateTime.Now);
@@ -66,11 +63,11 @@ namespace brareLor.Tests
 
             brareLorUtility.SetCategory(mail.EntryID);
             brareLorUtility.SetCategory(mail.EntryID);
-            Assert.Equal(new[] { "Red", S("Category_Note") }, Categories(mail));
+            Assert.Equal("Red, " + S("Category_Note"), mail.SavedCategories);
             Assert.Equal(1, mail.SaveCount);
 
             brareLorUtility.RemoveNoteCategory(mail.EntryID);
-            Assert.Equal(new[] { "Red" }, Categories(mail));
+            Assert.Equal("Red", mail.SavedCategories);
             Assert.Equal(2, mail.SaveCount);
         }
 
@@ -143,7 +140,7 @@ namespace brareLor.Tests
                 var shown = TestHost.Answer(DialogResult.Yes, () => Click(form, "deleteToolStripMenuItem_Click"));
 
                 Assert.Equal(new[] { S("NotesExplorerDeletePrompt"), S("NotesItemDeletedSuccessfully") }, shown);
-                Assert.Empty(Categories(mail));
+                Assert.Null(mail.SavedCategories);
                 Assert.False(Stored(mail.EntryID));
                 Assert.Null(Row(form, mail.EntryID));
                 Assert.True(form.lstNotesView.Items.Count == 0 || form.lstNotesView.Items[0].Selected);

@@ -85,7 +85,7 @@ namespace brareLor.Tests
             // Through the handler: a meeting is marked received; the task types only resolve the Inbox.
             var meeting = new OutlookMeetingItem { Categories = "Project" };
             TestHost.Call(module, "InboxItems_ItemAdd", meeting);
-            Assert.Equal("Project,Received", meeting.Categories);
+            Assert.Equal("Project, Received", meeting.Categories);
             foreach (object item in new object[] { new OutlookTaskItem(), new OutlookTaskRequestAcceptItem(), new OutlookAppointmentItem() })
                 TestHost.Call(module, "InboxItems_ItemAdd", item);
         }
@@ -126,7 +126,7 @@ namespace brareLor.Tests
             folder.Items.Add(mail);
 
             Assert.Equal(new[] { S("Addin_FolderClassifyPrompt"), S("Addin_FolderClassifySaveSuccess") }, ClassifyFolder(folder, DialogResult.Yes));
-            Assert.Equal("Project," + S("Category_CC"), mail.SavedCategories);
+            Assert.Equal("Project, " + S("Category_CC"), mail.SavedCategories);
         }
 
         [Fact]
@@ -149,7 +149,7 @@ namespace brareLor.Tests
             Assert.Equal(0, fresh.SaveCount);
             ClassifyFolder(folder, DialogResult.Yes);
             Assert.Equal(new[] { 0, 0, 0, 1 }, new[] { sent, draft, classified, fresh }.Select(m => m.SaveCount));
-            Assert.Equal("," + S("Category_ToOnly"), fresh.SavedCategories);
+            Assert.Equal(S("Category_ToOnly"), fresh.SavedCategories);
         }
     }
 }
