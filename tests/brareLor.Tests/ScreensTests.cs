@@ -128,14 +128,15 @@ namespace brareLor.Tests
         {
             AddinModule host = TestHost.Start();
             var notes = new NotesExplorer(null, host.m_brareLorContext);
-            Click(notes, "btnNotesTabHelp_Click");
+            notes.Show();
+            Field<Button>(notes, "btnNotesTabHelp").PerformClick();
 
             HelpForm help = Application.OpenForms.OfType<HelpForm>().Single();
             Assert.Equal(S("NotesDisplayForm_Text"), help.Text);
             Assert.Equal("Notes", Field<Label>(help, "lblTopic").Text);
             Assert.NotEmpty(Field<TextBox>(help, "txtHelp").Text);
             help.Close();
-            notes.Dispose();
+            notes.Close();
         }
 
         [Fact]

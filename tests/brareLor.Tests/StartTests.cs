@@ -36,7 +36,7 @@ namespace brareLor.Tests
             Assert.Equal(new[] { typeof(ActivatetZirr) }, TestHost.StartupWindows);
             Assert.NotNull(Modules.EmailModule);
             Assert.NotNull(Modules.AppointmentModule);
-            Assert.All(module.Commands, command => Assert.False(command.Enabled));
+            Assert.Equal(new[] { false, false, false, true }, module.Commands.Select(command => command.Enabled));
 
             // Nothing is hooked: a mail arriving in the Inbox stays untagged.
             OutlookMailItem mail = TestHost.Outlook.Session.Deliver(Mail("Hello", Mailbox.UserAddress, OlMailRecipientType.olTo));

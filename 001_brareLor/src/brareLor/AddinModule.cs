@@ -11,7 +11,7 @@ namespace brareLor
     /// <summary>
     /// The add-in's start: the host creates it, sets the host application and raises startup.
     /// Startup creates the context, the modules and the processor, then checks the licence; only
-    /// a valid licence hooks the Inbox and the send event and enables the commands.
+    /// a valid licence hooks the Inbox and the send event and enables the other commands.
     /// </summary>
     public class AddinModule : ADXAddinModule
     {
@@ -56,6 +56,8 @@ namespace brareLor
             btnAttachments.Caption = GetString("AddinFolderContextAttachmentCaption");
             btnClassifyFolder.Caption = GetString("Addin_ItemContextMenuCaption");
             btnActivateLicense.Caption = GetString("Addin_ActivateLicense");
+            // Activation stays open to the user whatever the licence check says.
+            btnActivateLicense.Enabled = true;
 
             if (!brareLorUtility.CheckValidLicense(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "brareLor.ini")))
             {

@@ -25,6 +25,7 @@ namespace brareLor.Module
 
         private System.ComponentModel.IContainer components = null;
         internal System.Windows.Forms.ListView lstNotesView;
+        private Button btnNotesTabHelp;
         private ColumnHeader notesDescription;
         private ColumnHeader NotesPath;
         private ColumnHeader NotesSubject;
@@ -66,6 +67,7 @@ namespace brareLor.Module
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NotesExplorer));
+            this.btnNotesTabHelp = new System.Windows.Forms.Button();
             this.lstNotesView = new System.Windows.Forms.ListView();
             this.notesDescription = new System.Windows.Forms.ColumnHeader();
             this.NotesPath = new System.Windows.Forms.ColumnHeader();
@@ -77,6 +79,20 @@ namespace brareLor.Module
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.notesCntxMenuStrip.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // btnNotesTabHelp
+            // 
+            this.btnNotesTabHelp.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnNotesTabHelp.ImageIndex = 0;
+            this.btnNotesTabHelp.ImageList = this.imageList1;
+            this.btnNotesTabHelp.Location = new System.Drawing.Point(3, 3);
+            this.btnNotesTabHelp.Name = "btnNotesTabHelp";
+            this.btnNotesTabHelp.Size = new System.Drawing.Size(75, 23);
+            this.btnNotesTabHelp.TabIndex = 15;
+            this.btnNotesTabHelp.Text = "Help";
+            this.btnNotesTabHelp.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnNotesTabHelp.UseVisualStyleBackColor = true;
+            this.btnNotesTabHelp.Click += new System.EventHandler(this.btnNotesTabHelp_Click);
             // 
             // lstNotesView
             // 
@@ -93,10 +109,10 @@ namespace brareLor.Module
             this.lstNotesView.ContextMenuStrip = this.notesCntxMenuStrip;
             this.lstNotesView.FullRowSelect = true;
             this.lstNotesView.GridLines = true;
-            this.lstNotesView.Location = new System.Drawing.Point(0, 0);
+            this.lstNotesView.Location = new System.Drawing.Point(0, 29);
             this.lstNotesView.MultiSelect = false;
             this.lstNotesView.Name = "lstNotesView";
-            this.lstNotesView.Size = new System.Drawing.Size(797, 384);
+            this.lstNotesView.Size = new System.Drawing.Size(797, 355);
             this.lstNotesView.TabIndex = 16;
             this.lstNotesView.UseCompatibleStateImageBehavior = false;
             this.lstNotesView.View = System.Windows.Forms.View.Details;
@@ -163,6 +179,7 @@ namespace brareLor.Module
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(804, 388);
+            this.Controls.Add(this.btnNotesTabHelp);
             this.Controls.Add(this.lstNotesView);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximumSize = new System.Drawing.Size(1000, 600);
