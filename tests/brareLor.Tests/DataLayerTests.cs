@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
+using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using brareLor.DataLayer;
 using brareLor.Utility;
@@ -95,6 +97,30 @@ namespace brareLor.Tests
                 Assert.Equal("d2", Assert.Single(m_data.GettZirrSettings().Rows.Cast<DataRow>())["LastModifiedDate"]);
             }
             finally { SqlHelper.GetSelectedValue("DELETE FROM tbl_Settings WHERE ID=@ID", new List<SqlCeParameter> { new SqlCeParameter("@id", 1) }); }
+        }
+
+        private static void StartDataLayer() => RuntimeHelpers.RunClassConstructor(typeof(SqlDataAccess).TypeHandle);
+
+        [Fact]
+        public void DataDirectory_OnlyTheBinFolderBecomesData()
+        {
+            // The add-in copied under a folder whose name holds the letters, loaded on its own.
+            string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string bin = Path.Combine(root, "Robin", "bin", "Debug");
+            Directory.CreateDirectory(bin);
+            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(new Uri(typeof(DataLayerTests).Assembly.CodeBase).LocalPath)))
+                File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
+            AppDomain domain = AppDomain.CreateDomain("Robin", null, new AppDomainSetup { ApplicationBase = bin });
+            try
+            {
+                domain.DoCallBack(StartDataLayer);
+                Assert.Equal(Path.Combine(root, "Robin", "Data", "Debug"), domain.GetData("DataDirectory"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(root, true);
+            }
         }
     }
 

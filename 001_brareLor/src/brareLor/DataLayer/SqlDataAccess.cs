@@ -1,6 +1,7 @@
 using System.IO;
 using System;
 using System.Reflection;
+using System.Text.RegularExpressions;
 
 namespace brareLor.DataLayer
 {
@@ -24,9 +25,9 @@ namespace brareLor.DataLayer
             UriBuilder uri = new UriBuilder(codeBase);
             string path = Uri.UnescapeDataString(uri.Path);
             p = Path.GetDirectoryName(path);
-            // Every "bin" in the path is replaced, e.g. C:\App\bin\Debug becomes
-            // C:\App\Data\Debug.
-            p = p.Replace("bin", "Data");
+            // Every folder named "bin" in the path is replaced, e.g. C:\App\bin\Debug becomes
+            // C:\App\Data\Debug; a name that only holds the letters, such as Robin, stays.
+            p = Regex.Replace(p, @"(?<=^|[\\/])bin(?=[\\/]|$)", "Data");
 
             // The |DataDirectory| in the connection string resolves from this value.
             AppDomain.CurrentDomain.SetData(

@@ -265,7 +265,7 @@ namespace Microsoft.Office.Interop.Outlook
 		[DispId(272)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		NameSpace GetNamespace([In] [MarshalAs(UnmanagedType.BStr)] string Type);
-		[DispId(281)]
+		[DispId(280)]
 		Explorers Explorers { [return: MarshalAs(UnmanagedType.Interface)]
 		get; }
 	}
