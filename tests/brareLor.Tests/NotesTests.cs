@@ -92,9 +92,9 @@ namespace brareLor.Tests
 
                 Func<string[]> order = () => form.lstNotesView.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).Where(m_ids.Contains).ToArray();
                 Click(form, "lstNotesView_ColumnClick", new ColumnClickEventArgs(0));
-                Assert.Equal(new[] { c, b, a }, order());
-                Click(form, "lstNotesView_ColumnClick", new ColumnClickEventArgs(0));
                 Assert.Equal(new[] { a, b, c }, order());
+                Click(form, "lstNotesView_ColumnClick", new ColumnClickEventArgs(0));
+                Assert.Equal(new[] { c, b, a }, order());
             }
         }
 

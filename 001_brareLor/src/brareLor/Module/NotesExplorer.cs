@@ -363,6 +363,10 @@ namespace brareLor.Module
                                 // selected again.
                                 NotesLoad();
                             }
+                            if (item != null)
+                            {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
+                            }
                         }
                     }
                 }
@@ -379,8 +383,8 @@ namespace brareLor.Module
                 }
                 if (outlookCurrentNameSpace != null)
                 {
-                    // Only the Session reference is released here. The opened item itself is not
-                    // released in this method.
+                    // Only the Session reference is released here; the opened item is released
+                    // once it is shown.
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(outlookCurrentNameSpace);
                 }
             }
@@ -482,9 +486,8 @@ namespace brareLor.Module
         /// <param name="e"></param>
         private void notesCntxMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            // This disables the whole strip, Refresh included, when the list is empty or nothing
-            // is selected.
-            notesCntxMenuStrip.Enabled = (lstNotesView.Items.Count > 0 && lstNotesView.SelectedItems.Count > 0);
+            // Delete needs a selected note; Refresh stays available.
+            deleteToolStripMenuItem.Enabled = (lstNotesView.Items.Count > 0 && lstNotesView.SelectedItems.Count > 0);
         }
 
         /// <summary>
@@ -527,10 +530,9 @@ namespace brareLor.Module
                 comp.Order = SortOrder.Ascending;
                 lstNotesView.ListViewItemSorter = comp;
             }
-            // On the first click the comparer is created as Ascending and then toggled right away
-            // here. Example: the first click on Subject sorts descending, a second click sorts
-            // ascending, and a click on Description then sorts ascending.
-            if (e.Column == comp.Column)
+            // The first click sorts ascending, a second click on the same column reverses it,
+            // and a click on another column sorts that one ascending.
+            else if (e.Column == comp.Column)
             {
                 // Toggle sort order
                 if (comp.Order == SortOrder.Ascending)

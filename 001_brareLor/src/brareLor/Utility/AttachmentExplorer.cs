@@ -446,14 +446,13 @@ namespace brareLor.Utility
 
             if (comparer == null)
             {
-                // A new comparer starts Ascending on the clicked column, so the same-column branch
-                // below flips it. The first click on any column therefore sorts descending.
+                // A new comparer starts Ascending on the clicked column, so the first click on any
+                // column sorts ascending.
                 comparer = new ItemComparer(e.Column);
                 comparer.Order = SortOrder.Ascending;
                 lstAttachmentExplorer.ListViewItemSorter = comparer;
             }
-
-            if (e.Column == comparer.Column)
+            else if (e.Column == comparer.Column)
             {
                 if (comparer.Order == SortOrder.Ascending)
                     comparer.Order = SortOrder.Descending;

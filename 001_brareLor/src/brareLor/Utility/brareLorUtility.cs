@@ -437,6 +437,7 @@ namespace brareLor.Utility
         {
             System.Windows.Forms.ToolTip tp = new System.Windows.Forms.ToolTip();
             tp.SetToolTip(ctrl, ToolTip);
+            ctrl.Disposed += (sender, e) => tp.Dispose();
         }
 
         /// <summary>
@@ -504,7 +505,7 @@ namespace brareLor.Utility
 
                 if (bIsESieveThere)
                 {
-                    EmailMessage.Categories = EmailMessage.Categories.Replace(string.Format("{0}, ", m_strCategory), "").Replace(string.Format("{0}", m_strCategory), "");
+                    EmailMessage.Categories = string.Join(",", cat.Where(category => !category.Trim().Equals(m_strCategory, StringComparison.InvariantCultureIgnoreCase)));
                     EmailMessage.Save();
                 }
 
@@ -512,10 +513,10 @@ namespace brareLor.Utility
                 {
                     Marshal.ReleaseComObject(EmailMessage);
                 }
-                if (null != objMailItem)
-                {
-                    Marshal.ReleaseComObject(objMailItem);
-                }
+            }
+            if (null != objMailItem)
+            {
+                Marshal.ReleaseComObject(objMailItem);
             }
         }
 
@@ -525,7 +526,7 @@ namespace brareLor.Utility
             bool isEsieveCategoryExist = false;
             for (int i = 0; i < mailCategories.Count(); i++)
             {
-                if (mailCategories[i].Contains(AddinModule.CurrentInstance.m_brareLorContext.GetCultureInfo.m_resourceManger.GetString("Category_Note")))
+                if (mailCategories[i].Trim().Equals(AddinModule.CurrentInstance.m_brareLorContext.GetCultureInfo.m_resourceManger.GetString("Category_Note"), StringComparison.InvariantCultureIgnoreCase))
                 {
                     isEsieveCategoryExist = true;
                     break;

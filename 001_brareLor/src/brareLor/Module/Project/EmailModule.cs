@@ -87,8 +87,6 @@ namespace brareLor.Module.Project
                         }
                         if (rec.Type == (int)Outlook.OlMailRecipientType.olBCC && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
                         {
-                            // This literal value is not in CheckiftZirrCategoryExist's list, so a
-                            // mail tagged BCC is tagged again on every ClassifyMails pass.
                             mail.Categories = "BCC";
                             mail.Save();
                             break;
@@ -100,8 +98,6 @@ namespace brareLor.Module.Project
 
                     if (receipients != null)
                     {
-                        // The Recipients object was already released inside CheckIsUserInToOnly,
-                        // so this is a second release of the same runtime callable wrapper.
                         Marshal.ReleaseComObject(receipients);
                     }
                     // The mail item passed in is released here, so the caller must not use it
@@ -120,7 +116,7 @@ namespace brareLor.Module.Project
         /// <summary>
         /// Returns the number of direct (To) recipients, not a yes/no flag, so callers test for
         /// exactly 1 to mean the user is the only direct recipient. The Recipients object passed in
-        /// is released here, before the caller iterates mail.Recipients again.
+        /// stays the caller's to release.
         /// </summary>
         private int CheckIsUserInToOnly(string currentUser, Outlook.Recipients receipients)
         {
@@ -134,7 +130,6 @@ namespace brareLor.Module.Project
                     isToOnly++;
                 }
             }
-            if (receipients != null) { Marshal.ReleaseComObject(receipients); };
             return isToOnly;
         }
 
@@ -160,20 +155,20 @@ namespace brareLor.Module.Project
                     isToOnly = CheckIsUserInToOnly(currentUser, receipients);
                     bool isZirrCatExist = false;
                     // Outlook stores categories as one comma-separated string, so split entries
-                    // after the first keep their leading space. CheckiftZirrCategoryExist uses
-                    // Contains, which tolerates that space.
+                    // after the first keep their leading space. CheckiftZirrCategoryExist trims it.
                     string[] mailCategories = mail.Categories != null ? mail.Categories.Split(',') : null;
                     if (mailCategories != null && mailCategories.Length > 0)
                     {
                         isZirrCatExist = CheckiftZirrCategoryExist(mailCategories);
                     }
 
-                    // Mail that already has one of this module's categories is skipped entirely,
-                    // and nothing is released on that path.
+                    // Mail that already has one of this module's categories is skipped; the COM
+                    // objects are released on both paths.
                     if (!isZirrCatExist)
                     {
                         String outlookFwdSubject;
                         String othersFwdSubject;
+                        string categories = string.IsNullOrEmpty(mail.Categories) ? string.Empty : mail.Categories + ",";
                         foreach (Outlook.Recipient rec in mail.Recipients)
                         {
                             outlookFwdSubject = m_Context.GetCultureInfo.m_resourceManger.GetString("ForwardSubjectOutlook");
@@ -183,49 +178,47 @@ namespace brareLor.Module.Project
                             {
                                 if ((rec.Type == (int)Outlook.OlMailRecipientType.olTo) && rec.Address.Equals(currentUser,StringComparison.InvariantCultureIgnoreCase) && isToOnly == 1)
                                 {
-                                    // Appending to null or empty categories gives a leading comma,
-                                    // e.g. null + "," + "To" gives ",To".
-                                    mail.Categories = mail.Categories + "," + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo");// curr user is the only one in TO 
+                                    mail.Categories = categories + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo");// curr user is the only one in TO 
                                     mail.Save();
                                     break;
                                 }
                             }
                             if (rec.Type == (int)Outlook.OlMailRecipientType.olTo && isToOnly == 1 && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                mail.Categories = mail.Categories + "," + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly");// curr user is the only one in TO 
+                                mail.Categories = categories + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly");// curr user is the only one in TO 
                                 mail.Save();
                                 break;
                             }
                             if (rec.Type == (int)Outlook.OlMailRecipientType.olTo && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                mail.Categories = mail.Categories + "," + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_To");// curr user in the TO list
+                                mail.Categories = categories + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_To");// curr user in the TO list
                                 mail.Save();
                                 break;
                             }
                             if (rec.Type == (int)Outlook.OlMailRecipientType.olCC && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                mail.Categories = mail.Categories + "," + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_CC");
+                                mail.Categories = categories + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_CC");
                                 mail.Save();
                                 break;
                             }
                             if (rec.Type == (int)Outlook.OlMailRecipientType.olBCC && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                mail.Categories = mail.Categories + ",BCC";
+                                mail.Categories = categories + "BCC";
                                 mail.Save();
                                 break;
                             }
                         }
-                        // 1: To
-                        // 2: CC
-                        // 3: BCC
-
-                        if (receipients != null)
-                        {
-                            Marshal.ReleaseComObject(receipients);
-                        }
-                        if (mail != null) { Marshal.ReleaseComObject(mail); };// close mailitem
-                        if (folder != null) { Marshal.ReleaseComObject(folder); };
                     }
+                    // 1: To
+                    // 2: CC
+                    // 3: BCC
+
+                    if (receipients != null)
+                    {
+                        Marshal.ReleaseComObject(receipients);
+                    }
+                    if (mail != null) { Marshal.ReleaseComObject(mail); };// close mailitem
+                    if (folder != null) { Marshal.ReleaseComObject(folder); };
                 }
 
             }
@@ -236,18 +229,15 @@ namespace brareLor.Module.Project
         }
 
         /// <summary>
-        /// Matches by substring, so any category whose text contains a resource value counts as a
-        /// match. For example, the Category_To value would also match a longer category name that
-        /// contains it.
+        /// Matches whole category names, ignoring the space after each comma and the case, so a
+        /// longer category name that contains one of these does not count.
         /// </summary>
         private bool CheckiftZirrCategoryExist(string[] mailCategories)
         {
             bool isZirrCatExist = false;
             for (int count = 0; count < mailCategories.Count(); count++)
             {
-                // BCC is not checked, so mail tagged only BCC is never treated as already
-                // classified.
-                if (mailCategories[count].Contains(m_Context.GetCultureInfo.m_resourceManger.GetString("Category_To")) || mailCategories[count].Contains(m_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly")) || mailCategories[count].Contains(m_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo")) || mailCategories[count].Contains(m_Context.GetCultureInfo.m_resourceManger.GetString("Category_CC")))
+                if (mailCategories[count].Trim().Equals(m_Context.GetCultureInfo.m_resourceManger.GetString("Category_To"), StringComparison.InvariantCultureIgnoreCase) || mailCategories[count].Trim().Equals(m_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly"), StringComparison.InvariantCultureIgnoreCase) || mailCategories[count].Trim().Equals(m_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo"), StringComparison.InvariantCultureIgnoreCase) || mailCategories[count].Trim().Equals(m_Context.GetCultureInfo.m_resourceManger.GetString("Category_CC"), StringComparison.InvariantCultureIgnoreCase) || mailCategories[count].Trim().Equals("BCC", StringComparison.InvariantCultureIgnoreCase))
                 {
                     isZirrCatExist = true;
                     break;
@@ -284,9 +274,9 @@ namespace brareLor.Module.Project
                 tableView.Apply();
                 MessageBox.Show("Done");
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
-                
+                brareLor.Utility.XmlLog.WriteError("", e.Message);
             }
         }
 

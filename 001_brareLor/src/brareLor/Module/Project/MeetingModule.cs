@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Microsoft.Office.Interop.Outlook;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
@@ -18,9 +20,11 @@ namespace brareLor.Module.Project
         public override void ProcessIncommingItem(object item)
         {
             MeetingItem meetingItem = item as MeetingItem;
-            // Appending with a comma keeps existing categories; an empty list becomes ",Received"
-            // and the tag is added again on each call.
-            meetingItem.Categories += ",Received";
+            // Received is added once, after any existing categories.
+            if (!(meetingItem.Categories ?? string.Empty).Split(',').Any(category => category.Trim().Equals("Received", StringComparison.InvariantCultureIgnoreCase)))
+            {
+                meetingItem.Categories = string.IsNullOrEmpty(meetingItem.Categories) ? "Received" : meetingItem.Categories + ",Received";
+            }
 
             gmPlanLookNameSpace = Context.ProjectApplication.GetNamespace("MAPI");
             defaultFolder =
