@@ -143,11 +143,10 @@ namespace brareLor.Tests
         public void StringTable_HasEveryKeyTheCodeReads()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (root != null && !Directory.Exists(Path.Combine(root, "001_brareLor")))
+            while (root != null && !Directory.Exists(Path.Combine(root, "src")))
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             Assert.NotNull(root);
-            var keys = new[] { "001_brareLor", "002_melsaTra" }
-                .SelectMany(d => Directory.GetFiles(Path.Combine(root, d), "*.cs", SearchOption.AllDirectories))
+            var keys = Directory.GetFiles(Path.Combine(root, "src"), "*.cs", SearchOption.AllDirectories)
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), "GetString\\(\"([A-Za-z_]+)\"\\)").Cast<Match>())
                 .Select(m => m.Groups[1].Value).Distinct().ToList();
 
