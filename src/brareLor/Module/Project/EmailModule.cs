@@ -35,11 +35,10 @@ namespace brareLor.Module.Project
             {
                 if (mail != null)
                 {
-                    int isToOnly = 0;
                     string currentUser = m_Context.addinModule.OutlookApp.Session.CurrentUser.Address;// current user id useremail
                     string mailSubject = mail.Subject != null ? mail.Subject : string.Empty;
                     Outlook.Recipients receipients = mail.Recipients;
-                    isToOnly = CheckIsUserInToOnly(currentUser, receipients);
+                    int toRecipientCount = CountToRecipients(currentUser, receipients);
 
                     String outlookFwdSubject;
                     String othersFwdSubject;
@@ -57,7 +56,7 @@ namespace brareLor.Module.Project
                             // The forward category only applies when the user is the sole To
                             // recipient. A forward with several To recipients, or with the user on
                             // CC or BCC, falls through to the checks below.
-                            if ((rec.Type == (int)Outlook.OlMailRecipientType.olTo) && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase) && isToOnly == 1)
+                            if ((rec.Type == (int)Outlook.OlMailRecipientType.olTo) && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase) && toRecipientCount == 1)
                             {
                                 mail.Categories = m_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo");// curr user is the only one in TO 
                                 mail.Save();
@@ -67,7 +66,7 @@ namespace brareLor.Module.Project
                         // The checks run from most specific to least, and the first match breaks
                         // out of the loop. Moving the plain To check above this one would mean
                         // ToOnly is never assigned.
-                        if (rec.Type == (int)Outlook.OlMailRecipientType.olTo && isToOnly == 1 && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
+                        if (rec.Type == (int)Outlook.OlMailRecipientType.olTo && toRecipientCount == 1 && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
                         {
                             mail.Categories = m_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly");// curr user is the only one in TO 
                             mail.Save();
@@ -114,23 +113,23 @@ namespace brareLor.Module.Project
         }
 
         /// <summary>
-        /// Returns the number of direct (To) recipients, not a yes/no flag, so callers test for
-        /// exactly 1 to mean the user is the only direct recipient. The Recipients object passed in
-        /// stays the caller's to release.
+        /// Returns the number of direct (To) recipients, so callers test for exactly 1 to mean the
+        /// user is the only direct recipient. The Recipients object passed in stays the caller's to
+        /// release.
         /// </summary>
-        private int CheckIsUserInToOnly(string currentUser, Outlook.Recipients receipients)
+        private int CountToRecipients(string currentUser, Outlook.Recipients receipients)
         {
-            int isToOnly = 0;
+            int toRecipientCount = 0;
             // Counts every To recipient, including the user, so a mail sent to the user plus one
             // other gives 2 and falls through to the plain To category.
             foreach (Outlook.Recipient rec in receipients)
             {
                 if (rec.Type == (int)Outlook.OlMailRecipientType.olTo)
                 {
-                    isToOnly++;
+                    toRecipientCount++;
                 }
             }
-            return isToOnly;
+            return toRecipientCount;
         }
 
         public override void ClassifyMails(object item)
@@ -148,11 +147,10 @@ namespace brareLor.Module.Project
                     Outlook.Folder folder = mail.Parent as Outlook.Folder;
                     string folderPath = folder.FolderPath;
 
-                    int isToOnly = 0;
                     string currentUser = m_Context.addinModule.OutlookApp.Session.CurrentUser.Address;// current user id useremail
                     string mailSubject = mail.Subject != null ? mail.Subject : string.Empty;
                     Outlook.Recipients receipients = mail.Recipients;
-                    isToOnly = CheckIsUserInToOnly(currentUser, receipients);
+                    int toRecipientCount = CountToRecipients(currentUser, receipients);
                     bool isZirrCatExist = false;
                     // Outlook stores categories as one comma-separated string, so split entries
                     // after the first keep their leading space. CheckiftZirrCategoryExist trims it.
@@ -176,14 +174,14 @@ namespace brareLor.Module.Project
                             if (((mailSubject.Length > 2 && mailSubject.Substring(0, 3).Equals(outlookFwdSubject, StringComparison.InvariantCultureIgnoreCase))
                                 || (mailSubject.Length > 3 && mailSubject.Substring(0, 4).Equals(othersFwdSubject, StringComparison.InvariantCultureIgnoreCase))))
                             {
-                                if ((rec.Type == (int)Outlook.OlMailRecipientType.olTo) && rec.Address.Equals(currentUser,StringComparison.InvariantCultureIgnoreCase) && isToOnly == 1)
+                                if ((rec.Type == (int)Outlook.OlMailRecipientType.olTo) && rec.Address.Equals(currentUser,StringComparison.InvariantCultureIgnoreCase) && toRecipientCount == 1)
                                 {
                                     mail.Categories = categories + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo");// curr user is the only one in TO 
                                     mail.Save();
                                     break;
                                 }
                             }
-                            if (rec.Type == (int)Outlook.OlMailRecipientType.olTo && isToOnly == 1 && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
+                            if (rec.Type == (int)Outlook.OlMailRecipientType.olTo && toRecipientCount == 1 && rec.Address.Equals(currentUser, StringComparison.InvariantCultureIgnoreCase))
                             {
                                 mail.Categories = categories + m_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly");// curr user is the only one in TO 
                                 mail.Save();
@@ -224,7 +222,7 @@ namespace brareLor.Module.Project
             }
             catch (System.Exception e)
             {
-                brareLor.Utility.XmlLog.WriteError("", e.Message.ToString());
+                brareLor.Utility.XmlLog.WriteError("", e.Message);
             }
         }
 
