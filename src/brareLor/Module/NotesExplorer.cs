@@ -29,7 +29,7 @@ namespace brareLor.Module
         private ColumnHeader notesDescription;
         private ColumnHeader NotesPath;
         private ColumnHeader NotesSubject;
-        private ColumnHeader NotesLastModified;
+        private ColumnHeader NotesReceived;
         private ImageList imageList1;
         private ContextMenuStrip notesCntxMenuStrip;
         private ToolStripMenuItem deleteToolStripMenuItem;
@@ -72,7 +72,7 @@ namespace brareLor.Module
             this.notesDescription = new System.Windows.Forms.ColumnHeader();
             this.NotesPath = new System.Windows.Forms.ColumnHeader();
             this.NotesSubject = new System.Windows.Forms.ColumnHeader();
-            this.NotesLastModified = new System.Windows.Forms.ColumnHeader();
+            this.NotesReceived = new System.Windows.Forms.ColumnHeader();
             this.notesCntxMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshtoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -105,7 +105,7 @@ namespace brareLor.Module
             this.notesDescription,
             this.NotesPath,
             this.NotesSubject,
-            this.NotesLastModified});
+            this.NotesReceived});
             this.lstNotesView.ContextMenuStrip = this.notesCntxMenuStrip;
             this.lstNotesView.FullRowSelect = true;
             this.lstNotesView.GridLines = true;
@@ -135,10 +135,10 @@ namespace brareLor.Module
             this.NotesSubject.Text = "Subject";
             this.NotesSubject.Width = 125;
             // 
-            // NotesLastModified
+            // NotesReceived
             // 
-            this.NotesLastModified.Text = "Received";
-            this.NotesLastModified.Width = 170;
+            this.NotesReceived.Text = "Received";
+            this.NotesReceived.Width = 170;
             // 
             // notesCntxMenuStrip
             // 
@@ -288,7 +288,6 @@ namespace brareLor.Module
         /// <param name="e"></param>
         private void lstNotesView_DoubleClick(object sender, EventArgs e)
         {
-            Outlook.MailItem msg = null;
             Outlook.NameSpace outlookCurrentNameSpace = null;
             try
             {
@@ -316,7 +315,7 @@ namespace brareLor.Module
                             }
                             catch (Exception ex)
                             {
-                                XmlLog.WriteError("", ex.Message.ToString());
+                                XmlLog.WriteError("", ex.Message);
                                 item = null;
                             }
                             // Only mail, meeting and task-related items are opened. Any other
@@ -324,33 +323,27 @@ namespace brareLor.Module
                             // nothing.
                             if ((item is Outlook.MailItem) && (item != null))
                             {
-                                Outlook.MailItem mItem = item as Outlook.MailItem;
-                                mItem.Display(System.Reflection.Missing.Value);
+                                ((Outlook.MailItem)item).Display(System.Reflection.Missing.Value);
                             }
                             else if (item is Outlook.MeetingItem && item != null)
                             {
-                                Outlook.MeetingItem mItem = item as Outlook.MeetingItem;
-                                mItem.Display(System.Reflection.Missing.Value);
+                                ((Outlook.MeetingItem)item).Display(System.Reflection.Missing.Value);
                             }
                             else if (item is Outlook.TaskItem && item != null)
                             {
-                                Outlook.TaskItem mItem = item as Outlook.TaskItem;
-                                mItem.Display(System.Reflection.Missing.Value);
+                                ((Outlook.TaskItem)item).Display(System.Reflection.Missing.Value);
                             }
                             else if (item is Outlook.TaskRequestAcceptItem && item != null)
                             {
-                                Outlook.TaskRequestAcceptItem mItem = item as Outlook.TaskRequestAcceptItem;
-                                mItem.Display(System.Reflection.Missing.Value);
+                                ((Outlook.TaskRequestAcceptItem)item).Display(System.Reflection.Missing.Value);
                             }
                             else if (item is Outlook.TaskRequestDeclineItem && item != null)
                             {
-                                Outlook.TaskRequestDeclineItem mItem = item as Outlook.TaskRequestDeclineItem;
-                                mItem.Display(System.Reflection.Missing.Value);
+                                ((Outlook.TaskRequestDeclineItem)item).Display(System.Reflection.Missing.Value);
                             }
                             else if (item is Outlook.TaskRequestItem && item != null)
                             {
-                                Outlook.TaskRequestItem mItem = item as Outlook.TaskRequestItem;
-                                mItem.Display(System.Reflection.Missing.Value);
+                                ((Outlook.TaskRequestItem)item).Display(System.Reflection.Missing.Value);
                             }
                             else if (item == null && MessageBox.Show(m_brareLorContext.GetCultureInfo.m_resourceManger.GetString("NotesItemDeletedManually"), m_brareLorContext.GetCultureInfo.m_resourceManger.GetString("PluginName"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
@@ -373,14 +366,10 @@ namespace brareLor.Module
             }
             catch (Exception ex)
             {
-                XmlLog.WriteError("", ex.Message.ToString());
+                XmlLog.WriteError("", ex.Message);
             }
             finally
             {
-                if (msg != null)
-                {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(msg);
-                }
                 if (outlookCurrentNameSpace != null)
                 {
                     // Only the Session reference is released here; the opened item is released
@@ -439,7 +428,7 @@ namespace brareLor.Module
                         }
                         catch (Exception ex)
                         {
-                            XmlLog.WriteError("", ex.Message.ToString());
+                            XmlLog.WriteError("", ex.Message);
                             item = null;
                         }
                         // The prompt is shown even when the lookup failed. Confirming it still
