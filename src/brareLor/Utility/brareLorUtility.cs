@@ -30,16 +30,14 @@ namespace brareLor.Utility
 
         public static string CurrentEmailId()
         {
-            string EmailID = AddinModule.CurrentInstance.OutlookApp.Session != null ? AddinModule.CurrentInstance.OutlookApp.Session.CurrentUser.Address : string.Empty;
-            return EmailID;
+            return AddinModule.CurrentInstance.OutlookApp.Session != null ? AddinModule.CurrentInstance.OutlookApp.Session.CurrentUser.Address : string.Empty;
         }
 
         public static string TimeStampPreFix()
         {
-            string TimeStampFilePreFix = string.Format("{0}-{1}-",
+            return string.Format("{0}-{1}-",
                                                 System.DateTime.Now.ToString("yyyy-MM-dd-hh-mm-ss-ffff"),
                                                 System.Guid.NewGuid().ToString().Substring(0, 5));
-            return TimeStampFilePreFix;
         }
 
         /// <summary>
@@ -69,7 +67,7 @@ namespace brareLor.Utility
                 string categoryName = string.Empty;
                 Category objCategory = null;
 
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo");
                 if (!CategoryExists(categoryName))
                 {
                     objCategory = categories.Add(categoryName, brareLorValue.Default.Fwd_To, OlCategoryShortcutKey.olCategoryShortcutKeyNone);
@@ -80,7 +78,7 @@ namespace brareLor.Utility
                     objCategory = categories.Add(categoryName, brareLorValue.Default.Fwd_To, OlCategoryShortcutKey.olCategoryShortcutKeyNone);
                 }
 
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_To").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_To");
                 objCategory = null;
                 if (!CategoryExists(categoryName))
                 {
@@ -93,7 +91,7 @@ namespace brareLor.Utility
                 }
 
                 objCategory = null;
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_CC").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_CC");
                 if (!CategoryExists(categoryName))
                 {
                     objCategory = categories.Add(categoryName, brareLorValue.Default.CC, OlCategoryShortcutKey.olCategoryShortcutKeyNone);
@@ -104,7 +102,7 @@ namespace brareLor.Utility
                     objCategory = categories.Add(categoryName, brareLorValue.Default.CC, OlCategoryShortcutKey.olCategoryShortcutKeyNone);
                 }
 
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly");
                 objCategory = null;
                 if (!CategoryExists(categoryName))
                 {
@@ -116,7 +114,7 @@ namespace brareLor.Utility
                     objCategory = categories.Add(categoryName, brareLorValue.Default.To_Only, OlCategoryShortcutKey.olCategoryShortcutKeyNone);
                 }
 
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_Note").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_Note");
                 objCategory = null;
                 if (!CategoryExists(categoryName))
                 {
@@ -151,19 +149,19 @@ namespace brareLor.Utility
             Categories categories = brareLorUtility.OutlookApp.GetNamespace("MAPI").Categories;
             try
             {
-                string categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo").ToString();
+                string categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_FwdTo");
                 categories.Remove(categoryName);
 
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_To").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_To");
                 categories.Remove(categoryName);
 
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_CC").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_CC");
                 categories.Remove(categoryName);
 
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_ToOnly");
                 categories.Remove(categoryName);
 
-                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_Note").ToString();
+                categoryName = s_Context.GetCultureInfo.m_resourceManger.GetString("Category_Note");
                 categories.Remove(categoryName);
 
             }
@@ -443,10 +441,10 @@ namespace brareLor.Utility
         /// <summary>
         /// Set the Category to the message item
         /// </summary>
-        public static void SetCategory(String m_entryId)
+        public static void SetCategory(String entryId)
         {
-            Object objMailItem = OutlookApp.Session.GetItemFromID(m_entryId, null);
-            string m_strCategory = AddinModule.CurrentInstance.m_brareLorContext.GetCultureInfo.m_resourceManger.GetString("Category_Note");
+            Object objMailItem = OutlookApp.Session.GetItemFromID(entryId, null);
+            string noteCategory = AddinModule.CurrentInstance.m_brareLorContext.GetCultureInfo.m_resourceManger.GetString("Category_Note");
             if (objMailItem is MailItem && objMailItem != null)
             {
                 bool bIsESieveThere = false;
@@ -459,13 +457,13 @@ namespace brareLor.Utility
 
                 if (cat != null && !bIsESieveThere && cat.Count() > 0)
                 {
-                    (objMailItem as MailItem).Categories = (objMailItem as MailItem).Categories + "," + m_strCategory;
-                    (objMailItem as MailItem).Save();
+                    _mail.Categories = _mail.Categories + "," + noteCategory;
+                    _mail.Save();
                 }
                 else if (cat == null)
                 {
-                    (objMailItem as MailItem).Categories = m_strCategory;
-                    (objMailItem as MailItem).Save();
+                    _mail.Categories = noteCategory;
+                    _mail.Save();
                 }
 
                 if (null != _mail)
@@ -482,10 +480,10 @@ namespace brareLor.Utility
         /// <summary>
         /// Remove the brareLor Note Category from the message item
         /// </summary>
-        public static void RemoveNoteCategory(String m_entryId)
+        public static void RemoveNoteCategory(String entryId)
         {
-            Object objMailItem = OutlookApp.Session.GetItemFromID(m_entryId, null);
-            string m_strCategory = AddinModule.CurrentInstance.m_brareLorContext.GetCultureInfo.m_resourceManger.GetString("Category_Note");
+            Object objMailItem = OutlookApp.Session.GetItemFromID(entryId, null);
+            string noteCategory = AddinModule.CurrentInstance.m_brareLorContext.GetCultureInfo.m_resourceManger.GetString("Category_Note");
             if (objMailItem is MailItem && objMailItem != null)
             {
                 bool bIsESieveThere = false;
@@ -495,7 +493,7 @@ namespace brareLor.Utility
                 {
                     for (int i = 0; i < cat.Count(); i++)
                     {
-                        if (cat[i].Trim().Equals(m_strCategory, StringComparison.InvariantCultureIgnoreCase))
+                        if (cat[i].Trim().Equals(noteCategory, StringComparison.InvariantCultureIgnoreCase))
                         {
                             bIsESieveThere = true;
                             break;
@@ -505,7 +503,7 @@ namespace brareLor.Utility
 
                 if (bIsESieveThere)
                 {
-                    EmailMessage.Categories = string.Join(",", cat.Where(category => !category.Trim().Equals(m_strCategory, StringComparison.InvariantCultureIgnoreCase)));
+                    EmailMessage.Categories = string.Join(",", cat.Where(category => !category.Trim().Equals(noteCategory, StringComparison.InvariantCultureIgnoreCase)));
                     EmailMessage.Save();
                 }
 
