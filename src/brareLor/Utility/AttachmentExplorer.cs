@@ -72,9 +72,9 @@ namespace brareLor.Utility
             int selCheckedItems = 0;
             isCancelled = false;
             toolStripStatusCompleted.Text = "";
-            // Sorting is detached while rows are appended and reattached at 505 once the search
-            // ends. Removing a handler that is not attached does nothing, so repeated searches
-            // never subscribe twice.
+            // Sorting is detached while rows are appended and reattached in the search's callback
+            // once the search ends. Removing a handler that is not attached does nothing, so
+            // repeated searches never subscribe twice.
             lstAttachmentExplorer.ColumnClick -= new ColumnClickEventHandler(lstAttachmentExplorer_ColumnClick);
             lstAttachmentExplorer.Items.Clear();
             selCheckedItems = chkListBoxFileTypes.CheckedItems.Count;
@@ -95,7 +95,6 @@ namespace brareLor.Utility
                 }
                 else
                 {
-                    fileTypes = null;
                     searchAllFiles = false;
                     fileTypes = GetSelectedFileTypes();
                 }
@@ -122,7 +121,7 @@ namespace brareLor.Utility
                     }
                     catch (Exception ex)
                     {
-                        XmlLog.WriteError("", ex.Message.ToString());
+                        XmlLog.WriteError("", ex.Message);
                     }
                     finally
                     {
@@ -148,7 +147,7 @@ namespace brareLor.Utility
             }
             catch (Exception ex)
             {
-                XmlLog.WriteError("", ex.Message.ToString());
+                XmlLog.WriteError("", ex.Message);
             }
             finally
             {
@@ -169,8 +168,8 @@ namespace brareLor.Utility
                     if (session != null)
                     {
                         // SubItems[4] holds the message EntryID, added fourth after the File text
-                        // at 649. The list has only four columns, so sub-items 4 and 5 are never
-                        // displayed and exist only as lookup data.
+                        // in AddAttachmentsToListView. The list has only four columns, so sub-items
+                        // 4 and 5 are never displayed and exist only as lookup data.
                         string entryID = lstAttachmentExplorer.SelectedItems[0].SubItems[4].Text;
                         mailItem = session.GetItemFromID(entryID, null) as MailItem;
                         if (mailItem != null)
@@ -182,7 +181,7 @@ namespace brareLor.Utility
             }
             catch (Exception ex)
             {
-                XmlLog.WriteError("", ex.Message.ToString());
+                XmlLog.WriteError("", ex.Message);
             }
             finally
             {
@@ -224,8 +223,8 @@ namespace brareLor.Utility
                 // and its descendants are walked depth-first.
                 foreach (Folder folder in currentSelectedFolder.Folders)
                 {
-                    // Cancellation is checked before each subfolder. 653 also checks before each
-                    // attachment is added.
+                    // Cancellation is checked before each subfolder. AddAttachmentsToListView also
+                    // checks before each attachment is added.
                     if (isCancelled)
                         break;
                     AddAttachmentsToListView(folder);
@@ -234,7 +233,7 @@ namespace brareLor.Utility
             }
             catch (Exception ex)
             {
-                XmlLog.WriteError("", ex.Message.ToString());
+                XmlLog.WriteError("", ex.Message);
             }
             finally
             {
@@ -295,19 +294,18 @@ namespace brareLor.Utility
                                 {
                                     var attachmentName = (items[j] as MailItem).Attachments[i].FileName;
                                     string fileExtension = String.Empty;
-                                    fileExtension = string.Empty;
                                     // The extension keeps its dot and original case, e.g.
-                                    // "Report.PDF" gives ".PDF", which 663 turns into "pdf" for
-                                    // matching.
+                                    // "Report.PDF" gives ".PDF", which the type filter below
+                                    // turns into "pdf" for matching.
                                     if (attachmentName.LastIndexOf('.') >= 0)
                                         fileExtension = attachmentName.Substring(attachmentName.LastIndexOf('.'));
-                                    // A name without a dot gets ".tst" so that Remove(0, 1) at 663
-                                    // always has a character to drop. "tst" is not in the type
-                                    // list, so such files count only as other types.
+                                    // A name without a dot gets ".tst" so that Remove(0, 1) in the
+                                    // type filter below always has a character to drop. "tst" is
+                                    // not in the type list, so such files count only as other types.
                                     if (string.IsNullOrEmpty(fileExtension))
                                         fileExtension = ".tst";
                                     ListViewItem lvListItem = new ListViewItem();
-                                    lvListItem.Text = (items[j] as MailItem).Attachments[i].FileName.ToString();
+                                    lvListItem.Text = attachmentName;
                                     lvListItem.SubItems.Add((items[j] as MailItem).Subject);
                                     lvListItem.SubItems.Add((items[j] as MailItem).SenderEmailAddress);
                                     lvListItem.SubItems.Add((items[j] as MailItem).ReceivedTime.ToString());
@@ -332,10 +330,11 @@ namespace brareLor.Utility
                                         }
                                         else if (!chkOtherFileTypes.Checked)
                                         {
-                                            // fileTypes holds the checked types here (set at 465).
-                                            // With "other" checked it holds every listed type (set
-                                            // at 727), so 668 keeps only extensions that are not
-                                            // in the list.
+                                            // fileTypes holds the checked types here (set by
+                                            // btnSearch_Click). With "other" checked it holds every
+                                            // listed type (set by chkOtherFileTypes_CheckedChanged), so
+                                            // the branch below keeps only extensions that are not in
+                                            // the list.
                                             if (fileTypes.Contains(fileExtension.Remove(0, 1).ToLower()))
                                                 lstAttachmentExplorer.Items.Add(lvListItem);
                                         }
@@ -366,7 +365,7 @@ namespace brareLor.Utility
             }
             catch (Exception ex)
             {
-                XmlLog.WriteError("", ex.Message.ToString());
+                XmlLog.WriteError("", ex.Message);
             }
             finally
             {
@@ -416,9 +415,9 @@ namespace brareLor.Utility
         private string[] GetAllFileTypes()
         {
             ArrayList targetFileTypes = new ArrayList();
-            foreach (Object itemChecked in chkListBoxFileTypes.Items)
+            foreach (Object fileType in chkListBoxFileTypes.Items)
             {
-                targetFileTypes.Add(itemChecked.ToString());
+                targetFileTypes.Add(fileType.ToString());
             }
             return (string[])targetFileTypes.ToArray(typeof(string));
         }
