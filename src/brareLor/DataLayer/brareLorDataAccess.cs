@@ -91,14 +91,14 @@ namespace brareLor.DataLayer
             return SqlHelper.GetSelectedValue(commandText, sqlParams);
         }
 
-        internal int InsertOrUpdateSettings(Dictionary<string, string> folderFields, string tableName)
+        internal int InsertOrUpdateSettings(Dictionary<string, string> columns, string tableName)
         {
             List<SqlCeParameter> sqlParams = new List<SqlCeParameter>();
-            foreach (string colName in folderFields.Keys)
+            foreach (string colName in columns.Keys)
             {
-                if (folderFields[colName] != null)
+                if (columns[colName] != null)
                 {
-                    sqlParams.Add(new SqlCeParameter("@" + colName, folderFields[colName]));
+                    sqlParams.Add(new SqlCeParameter("@" + colName, columns[colName]));
                 }
                 else
                 {
@@ -109,7 +109,7 @@ namespace brareLor.DataLayer
             string selectStatement = string.Format("SELECT 1 FROM {0} WHERE Id = @id", tableName);
             string insertStatement = string.Format("INSERT INTO {0} ({1}) values ({2})",
                                                     tableName,
-                                                    string.Join(",", folderFields.Keys),
+                                                    string.Join(",", columns.Keys),
                                                     string.Join(",", sqlParams.Select(r => r.ParameterName).ToArray()));
             // The update changes only LastModifiedDate and NotifyReplyAll, so the dictionary must
             // hold both keys plus ID.

@@ -48,7 +48,6 @@ namespace brareLor.Utility
             lstCategoryColors.Add(objOutlookCatColor);
 
             objOutlookCatColor = new OutlookCategory();
-            objOutlookCatColor = new OutlookCategory();
             objOutlookCatColor.OutlookColorEnum = (int)Outlook.OlCategoryColor.olCategoryColorPeach;
             objOutlookCatColor.OutlookCategoryColorName = "Peach";
             // Named Color values exist for most entries; where none matches the Outlook swatch an
@@ -56,7 +55,6 @@ namespace brareLor.Utility
             objOutlookCatColor.OutlookCategoryColor = Color.FromArgb(0xFF, 0x81, 0x41);
             lstCategoryColors.Add(objOutlookCatColor);
 
-            objOutlookCatColor = new OutlookCategory();
             objOutlookCatColor = new OutlookCategory();
             objOutlookCatColor.OutlookColorEnum = (int)Outlook.OlCategoryColor.olCategoryColorYellow;
             objOutlookCatColor.OutlookCategoryColorName = "Yellow";
