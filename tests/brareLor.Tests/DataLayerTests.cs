@@ -81,8 +81,7 @@ namespace brareLor.Tests
         [Fact]
         public void ReplyAllSetting_OffWithoutRow_KeptAndUpdated()
         {
-            List<SqlCeParameter> one = new List<SqlCeParameter> { new SqlCeParameter("@id", 1) };
-            SqlHelper.GetSelectedValue("DELETE FROM tbl_Settings WHERE ID=@ID", one);
+            SqlHelper.GetSelectedValue("DELETE FROM tbl_Settings WHERE ID=@ID", new List<SqlCeParameter> { new SqlCeParameter("@id", 1) });
             try
             {
                 Assert.False(m_data.IsReplyAllNotificationEnabled());

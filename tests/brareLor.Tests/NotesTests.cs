@@ -98,7 +98,7 @@ namespace brareLor.Tests
             }
         }
 
-        /// <summary>The handler releases the plain session in its finally block, which Mono refuses (DESIGN).</summary>
+        /// <summary>The handler releases the plain session in its finally block, which Mono refuses.</summary>
         private static void DoubleClick(NotesExplorer form)
         {
             var thrown = Assert.Throws<TargetInvocationException>(() => Click(form, "lstNotesView_DoubleClick"));

@@ -30,14 +30,14 @@ namespace brareLor.Tests
             box.SelectedItem = box.Items.Cast<OutlookCategory>().First(c => c.OutlookColorEnum == (int)color);
         }
 
-        private static CategoryColor OpenCategoryColor(AddinModule host)
+        private static CategoryColor OpenCategoryColor(AddinModule module)
         {
-            brareLorValue.Default.To = 5;
-            brareLorValue.Default.To_Only = 1;
-            brareLorValue.Default.CC = 2;
-            brareLorValue.Default.Fwd_To = 4;
+            brareLorValue.Default.To = (int)Outlook.OlCategoryColor.olCategoryColorGreen;
+            brareLorValue.Default.To_Only = (int)Outlook.OlCategoryColor.olCategoryColorRed;
+            brareLorValue.Default.CC = (int)Outlook.OlCategoryColor.olCategoryColorOrange;
+            brareLorValue.Default.Fwd_To = (int)Outlook.OlCategoryColor.olCategoryColorYellow;
             brareLorValue.Default.IsClassificationSet = false;
-            return new CategoryColor(host.m_brareLorContext);
+            return new CategoryColor(module.m_brareLorContext);
         }
 
         [Fact]
@@ -49,15 +49,15 @@ namespace brareLor.Tests
             var shown = TestHost.Answer(DialogResult.OK, () => Click(form, "btnSave_Click"));
 
             Assert.Equal(new[] { S("CategoryColorForm_DuplicateCategory") }, shown);
-            Assert.Equal(2, brareLorValue.Default.CC);
+            Assert.Equal((int)Outlook.OlCategoryColor.olCategoryColorOrange, brareLorValue.Default.CC);
             Assert.False(brareLorValue.Default.IsClassificationSet);
         }
 
         [Fact]
         public void CategoryColor_SaveStoresColoursAndCreatesCategories()
         {
-            AddinModule host = TestHost.Start();
-            CategoryColor form = OpenCategoryColor(host);
+            AddinModule module = TestHost.Start();
+            CategoryColor form = OpenCategoryColor(module);
             Assert.Equal("Green", ((OutlookCategory)Field<ComboBox>(form, "cmbTo").SelectedItem).OutlookCategoryColorName);
             Choose(form, "cmbTo", Outlook.OlCategoryColor.olCategoryColorRed);
             Choose(form, "cmbToOnly", Outlook.OlCategoryColor.olCategoryColorBlue);
@@ -72,7 +72,7 @@ namespace brareLor.Tests
             Assert.Equal((int)Outlook.OlCategoryColor.olCategoryColorTeal, brareLorValue.Default.CC);
             Assert.Equal((int)Outlook.OlCategoryColor.olCategoryColorPurple, brareLorValue.Default.Fwd_To);
             Assert.True(brareLorValue.Default.IsClassificationSet);
-            Outlook.Categories categories = host.OutlookApp.GetNamespace("MAPI").Categories;
+            Outlook.Categories categories = module.OutlookApp.GetNamespace("MAPI").Categories;
             Assert.Equal(Outlook.OlCategoryColor.olCategoryColorRed, categories[S("Category_To")].Color);
             Assert.Equal(Outlook.OlCategoryColor.olCategoryColorBlue, categories[S("Category_ToOnly")].Color);
             Assert.Equal(Outlook.OlCategoryColor.olCategoryColorTeal, categories[S("Category_CC")].Color);
@@ -96,10 +96,10 @@ namespace brareLor.Tests
         [Fact]
         public void AttachmentExplorer_FiltersByCheckedTypesOtherTypesOrAll()
         {
-            AddinModule host = TestHost.Start();
+            AddinModule module = TestHost.Start();
             // A new folder under the Inbox holding one mail with these attachments; its EntryID.
             string folderId = TestHost.AddMailFolder("Attachments", "a.pdf", "b.docx", "c.xyz");
-            var form = new AttachmentExplorer(host.m_brareLorContext, folderId);
+            var form = new AttachmentExplorer(module.m_brareLorContext, folderId);
             form.Show();
             try
             {
@@ -126,8 +126,8 @@ namespace brareLor.Tests
         [Fact]
         public void NotesHelp_OpensHelpWindowWithTitleAndTopic()
         {
-            AddinModule host = TestHost.Start();
-            var notes = new NotesExplorer(null, host.m_brareLorContext);
+            AddinModule module = TestHost.Start();
+            var notes = new NotesExplorer(null, module.m_brareLorContext);
             notes.Show();
             Field<Button>(notes, "btnNotesTabHelp").PerformClick();
 
