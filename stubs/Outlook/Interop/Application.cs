@@ -1,6 +1,7 @@
-// Stand-in for Outlook (in-memory): interop declarations that complete the first commit's embedded
-// Outlook interop types (they replace what the compiler would embed from Outlook's primary interop
-// assembly). Only the members that the add-in calls are declared.
+// Stand-in for Outlook (in-memory): interop declarations that complete the add-in's embedded
+// Outlook interop types in src/Microsoft/Office/Interop/Outlook (they replace what the compiler
+// would embed from Outlook's primary interop assembly). Only the members that the add-in calls
+// are declared.
 namespace Microsoft.Office.Interop.Outlook
 {
 	using System;

@@ -1,8 +1,8 @@
-// Stand-in for Outlook (in-memory): interop declarations that complete the first commit's embedded
-// Outlook interop types (folders, item collections, recipients, categories, accounts and stores).
-// Only the members that the add-in calls are declared. A collection that the code walks with
-// foreach declares its own GetEnumerator: on a COM wrapper foreach binds to it, while a call
-// through IEnumerable is refused there.
+// Stand-in for Outlook (in-memory): interop declarations that complete the add-in's embedded
+// Outlook interop types in src/Microsoft/Office/Interop/Outlook (folders, item collections,
+// recipients, categories, accounts and stores). Only the members that the add-in calls are
+// declared. A collection that the code walks with foreach declares its own GetEnumerator: on a
+// COM wrapper foreach binds to it, while a call through IEnumerable is refused there.
 namespace Microsoft.Office.Interop.Outlook
 {
 	using System;

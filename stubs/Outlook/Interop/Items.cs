@@ -1,5 +1,6 @@
-// Stand-in for Outlook (in-memory): interop declarations that complete the first commit's embedded
-// Outlook interop types (the item types and the enums the add-in names), with Outlook's own values.
+// Stand-in for Outlook (in-memory): interop declarations that complete the add-in's embedded
+// Outlook interop types in src/Microsoft/Office/Interop/Outlook (the item types and the enums the
+// add-in names), with Outlook's own values.
 namespace Microsoft.Office.Interop.Outlook
 {
 	using System;
