@@ -161,7 +161,7 @@ namespace brareLor.Tests
                 .Select(k => int.Parse(S("ActivateForm_" + k))).ToList();
             Assert.Equal(numbers.Count, numbers.Distinct().Count());
 
-            // EmailModule finds its categories with Contains, so no name may hold another.
+            // Each category has a name of its own, and no name holds another.
             var names = new[] { "To", "ToOnly", "CC", "FwdTo", "Note" }.Select(k => S("Category_" + k)).ToList();
             Assert.Equal(names.Count, names.Distinct().Count());
             Assert.Empty(names.SelectMany(a => names.Where(b => a != b && a.Contains(b))));
